@@ -37,14 +37,14 @@ namespace MemoryPalace
             this.txtInterval.Text = "5";
             this.lblVersion.Text = strVersion;
 
-            string myPath = "%USERPROFILE%\\Pictures";
+            string myPath = "%USERPROFILE%/Pictures";
             string path = Environment.ExpandEnvironmentVariables(@myPath);
             strBasePath = path.ToString();
 
             // The image is copied out of a temporary bitmap, and that bitmap is disposed when the
             // using block ends. This keeps the file from staying locked, so files can later be
             // overwritten or deleted.
-            using (var bmpTemp = new Bitmap("images\\instructions_640x480.jpg"))
+            using (var bmpTemp = new Bitmap("images/instructions_640x480.jpg"))
             {
                 this.pctLoci.Image = new Bitmap(bmpTemp);
             }
@@ -68,10 +68,10 @@ namespace MemoryPalace
 
             if (frmInitial.radioButton1.Checked)
             {//load an existing file
-                // Project "X" resolves to Pictures\X\X.csv. strFolderPath keeps its trailing
-                // backslash because OpenExistingFile appends a bare file name to it.
-                strFilePath = strBasePath + "\\" +frmInitial.lstExistingProjects.SelectedItem.ToString()+ "\\" + frmInitial.lstExistingProjects.SelectedItem.ToString() + ".csv";
-                strFolderPath = strBasePath + "\\" + frmInitial.lstExistingProjects.SelectedItem.ToString() + "\\";
+                // Project "X" resolves to Pictures/X/X.csv. strFolderPath keeps its trailing
+                // slash because OpenExistingFile appends a bare file name to it.
+                strFilePath = strBasePath + "/" +frmInitial.lstExistingProjects.SelectedItem.ToString()+ "/" + frmInitial.lstExistingProjects.SelectedItem.ToString() + ".csv";
+                strFolderPath = strBasePath + "/" + frmInitial.lstExistingProjects.SelectedItem.ToString() + "/";
                 strFolderName = frmInitial.lstExistingProjects.SelectedItem.ToString();
                 
                 OpenExistingFile(strFilePath);
@@ -79,8 +79,8 @@ namespace MemoryPalace
             }
             else if (frmInitial.radioButton2.Checked)
             {//create a new project and new save file
-                strFilePath = strBasePath + "\\" + frmInitial.txtNewProject.Text + "\\" + frmInitial.txtNewProject.Text + ".csv";
-                strFolderPath = strBasePath + "\\" + frmInitial.txtNewProject.Text;
+                strFilePath = strBasePath + "/" + frmInitial.txtNewProject.Text + "/" + frmInitial.txtNewProject.Text + ".csv";
+                strFolderPath = strBasePath + "/" + frmInitial.txtNewProject.Text;
                 strFolderName = frmInitial.txtNewProject.Text;
                 System.IO.Directory.CreateDirectory(strFolderPath);
                 this.Text = "Memory Palace - " + strFolderName;
@@ -110,7 +110,7 @@ namespace MemoryPalace
                 } // end if
             }
 
-           SoundPlayer open = new SoundPlayer("audio\\notify.wav");
+           SoundPlayer open = new SoundPlayer("audio/notify.wav");
                     open.Play();
             
             string filename = txtRoom.Text + ".jpg";
@@ -119,7 +119,7 @@ namespace MemoryPalace
             string sloci = txtLoci.Text;
             string description = txtDescription.Text;
             string imageLocation = filename;
-            string savePath = strBasePath + "\\" + strFolderName + "\\" + filename;
+            string savePath = strBasePath + "/" + strFolderName + "/" + filename;
             int num;
             int.TryParse(room, out num);
             if (room != "" && sloci != "" && description != "" && imageLocation != "")
@@ -164,7 +164,7 @@ namespace MemoryPalace
                 filename = "";
                 imagePath = "";
 
-                pctLoci.Image = new Bitmap("images\\grid_800x600.png");
+                pctLoci.Image = new Bitmap("images/grid_800x600.png");
                 this.lblMode.Text = "CAPTURE MODE";
                 this.pctLED.Visible = true;
 
@@ -186,7 +186,7 @@ namespace MemoryPalace
                 txtLoci.Text = "";
                 txtDescription.Text = "";
 
-                pctLoci.Image = new Bitmap("images\\grid_800x600.png");
+                pctLoci.Image = new Bitmap("images/grid_800x600.png");
                 this.lblMode.Text = "CAPTURE MODE";
                 this.pctLED.Visible = true;
             }
@@ -198,7 +198,7 @@ namespace MemoryPalace
         {
             if (this.listViewLoci.SelectedItems.Count > 0)
             {
-                string filename = strBasePath + "\\" + strFolderName + "\\" + this.listViewLoci.SelectedItems[0].SubItems[3].Text;
+                string filename = strBasePath + "/" + strFolderName + "/" + this.listViewLoci.SelectedItems[0].SubItems[3].Text;
                 if (File.Exists(filename))
                 {
                     //add image to interface
@@ -272,7 +272,7 @@ namespace MemoryPalace
         {
             pctLoci.Image = null;
             pctLoci.Refresh();
-            SoundPlayer open = new SoundPlayer("audio\\shutter.wav");
+            SoundPlayer open = new SoundPlayer("audio/shutter.wav");
             open.Play();
             // White is neither colour the timer checks, so the next tick turns it Green.
             pctLED.BackColor = Color.White;
@@ -289,14 +289,14 @@ namespace MemoryPalace
         private void RemoveLoci()
         {
 
-            string fileToDelete = strBasePath + "\\" + strFolderName + "\\" + this.listViewLoci.SelectedItems[0].SubItems[3].Text;
+            string fileToDelete = strBasePath + "/" + strFolderName + "/" + this.listViewLoci.SelectedItems[0].SubItems[3].Text;
             if (File.Exists(fileToDelete)) File.Delete(fileToDelete);
             this.listViewLoci.Items.Remove(this.listViewLoci.SelectedItems[0]);
         }
 
         private void pctLoci_Click(object sender, EventArgs e)
         {
-            pctLoci.Image = new Bitmap("images\\grid_800x600.png");
+            pctLoci.Image = new Bitmap("images/grid_800x600.png");
             this.lblMode.Text = "CAPTURE MODE";
             this.pctLED.Visible = true;
         }
