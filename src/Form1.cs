@@ -22,6 +22,11 @@ namespace MemoryPalace
         public Form1()
         {
             InitializeComponent();
+            // lblLoci and lblDescription are empty, so they are zero-width. Under Mono a zero-width
+            // child window breaks the stacking of the controls after it, and the buttons end up
+            // under pctBackground. Hidden, they show the same and take no part in the stacking.
+            this.lblLoci.Visible = false;
+            this.lblDescription.Visible = false;
             this.TopMost = true;
             this.BackColor = Color.Gainsboro;
             // Gainsboro is the transparency key and pctLoci has a transparent back colour, so the
