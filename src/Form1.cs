@@ -429,7 +429,9 @@ namespace MemoryPalace
                 this.listViewLoci.Items[i].Selected = true;
                 this.lblTextOverImage.Text = this.listViewLoci.Items[i].SubItems[0].Text + ":  "+ this.listViewLoci.Items[i].SubItems[2].Text;
 
-                // Wait blocks the UI thread for the whole interval of each slide.
+                // Wait blocks the UI thread for the whole interval of each slide, so the slide is
+                // painted first.
+                Application.DoEvents();
                 Task.Delay(max).Wait();
                 this.listViewLoci.Items[i].Focused = false;
                 listViewLoci.Items[i].Selected = false;
