@@ -22,6 +22,8 @@ namespace MemoryPalace.Tests
             .GetNestedType("MessageBoxForm", BindingFlags.NonPublic)
             .GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
 
+        static readonly Color[] Colours = { Color.Red, Color.Blue, Color.Lime };
+
         readonly string home = Path.Combine(Path.GetTempPath(), "memorypalace-" + Guid.NewGuid().ToString("N"));
         readonly string pictures;
         Form1 form;
@@ -61,8 +63,8 @@ namespace MemoryPalace.Tests
         [Fact]
         public void OpensAnExistingProjectAtStartAndFromTheFileMenu()
         {
-            MakeProject("X", Color.Red, "001", "hall", "a red door");
-            MakeProject("Y", Color.Blue, "001", "yard", "a blue gate", "002", "shed", "a spade");
+            MakeProject("X", "001", "hall", "a red door");
+            MakeProject("Y", "001", "yard", "a blue gate", "002", "shed", "a spade");
             Directory.CreateDirectory(Path.Combine(pictures, "NotAProject"));
 
             object[] listed = null;
@@ -77,7 +79,197 @@ namespace MemoryPalace.Tests
 
             Assert.Equal(new[] { "001", "002" }, Rooms());
             Assert.Equal("a spade", Row(1).SubItems[2].Text);
+        }
+
+        [Fact]
+        public void ClickingThePictureShowsTheGridAndABlinkingLedInCaptureMode()
+        {
+            StartNew("Alpha");
+
+            Call("pctLoci_Click");
+
+            Assert.Equal("CAPTURE MODE", Get<Label>("lblMode").Text);
+            Assert.Equal(new Size(800, 600), Picture().Size);
+            var led = Get<PictureBox>("pctLED");
+            Assert.True(led.Visible);
+            var colours = new HashSet<Color>();
+            for (var until = DateTime.Now.AddMilliseconds(500); DateTime.Now < until; System.Threading.Thread.Sleep(10))
+            {
+                Application.DoEvents();
+                colours.Add(led.BackColor);
+            }
+            Assert.Equal(new[] { Color.Gray, Color.Green }, colours.OrderBy(colour => colour.Name));
+        }
+
+        [Fact]
+        public void CaptureTakesThePictureFromTheScreen()
+        {
+            StartNew("Alpha");
+
+            Click("btnCaptureImage");
+
+            Assert.Equal("CAPTURED", Get<Label>("lblMode").Text);
+            Assert.Equal(new Size(800, 600), Picture().Size);
+            Assert.False(Get<PictureBox>("pctLED").Visible);
+        }
+
+        [Fact]
+        public void AddSavesThePictureAddsTheRowAndMovesToTheNextRoom()
+        {
+            StartNew("Alpha");
+            Call("pctLoci_Click");
+            Get<TextBox>("txtLoci").Text = "hall";
+            Get<TextBox>("txtDescription").Text = "a red door";
+
+            Assert.Empty(Click("btnAddLoci"));
+
+            Assert.True(File.Exists(Path.Combine(pictures, "Alpha", "001.jpg")));
+            Assert.Equal(new[] { "001", "hall", "a red door", "001.jpg" }, Row(0).SubItems.Cast<ListViewItem.ListViewSubItem>().Select(field => field.Text));
+            Assert.Equal("002", Get<TextBox>("txtRoom").Text);
+            Assert.Equal("", Get<TextBox>("txtLoci").Text);
+            Assert.Equal("CAPTURE MODE", Get<Label>("lblMode").Text);
+        }
+
+        [Fact]
+        public void AddRejectsAnEmptyFieldARoomOver999AndARoomWhosePictureExists()
+        {
+            StartNew("Alpha");
+            File.WriteAllText(Path.Combine(pictures, "Alpha", "002.jpg"), "");
+            List<string> Add(string room, string loci)
+            {
+                Call("pctLoci_Click");
+                Get<TextBox>("txtRoom").Text = room;
+                Get<TextBox>("txtLoci").Text = loci;
+                Get<TextBox>("txtDescription").Text = "a red door";
+                return Click("btnAddLoci");
+            }
+
+            Assert.Equal(new[] { "Please Fill Out All Required Fields" }, Add("001", ""));
+            Assert.Equal(new[] { "Please Enter A Value Between 1 and 1000" }, Add("1000", "hall"));
+            Assert.Equal(new[] { "File already exists" }, Add("002", "hall"));
+            Assert.Empty(Rooms());
+        }
+
+        [Fact]
+        public void AddOnTheSelectedRowsRoomUpdatesThatRow()
+        {
+            MakeProject("X", "001", "hall", "a red door", "002", "yard", "a blue gate");
+            StartExisting("X");
+            Row(0).Selected = true;
+            Get<TextBox>("txtDescription").Text = "a green door";
+
+            Assert.Empty(Click("btnAddLoci"));
+
+            Assert.Equal(new[] { "001", "002" }, Rooms());
+            Assert.Equal("a green door", Row(0).SubItems[2].Text);
+            Assert.Equal("a green door", Get<TextBox>("txtDescription").Text);
+            Assert.Equal(Color.Red.ToArgb(), new Bitmap(Path.Combine(pictures, "X", "001.jpg")).GetPixel(5, 5).ToArgb());
+        }
+
+        [Fact]
+        public void SelectingARowShowsItsPictureAndFieldsOrSaysThePictureIsMissing()
+        {
+            MakeProject("X", "001", "hall", "a red door", "002", "yard", "a blue gate");
+            StartExisting("X");
+            Call("pctLoci_Click");
+
+            Row(1).Selected = true;
+
             Assert.Equal(Color.Blue.ToArgb(), Picture().GetPixel(5, 5).ToArgb());
+            Assert.Equal("002", Get<TextBox>("txtRoom").Text);
+            Assert.Equal("yard", Get<TextBox>("txtLoci").Text);
+            Assert.Equal("a blue gate", Get<TextBox>("txtDescription").Text);
+            Assert.Equal("REVIEW MODE", Get<Label>("lblMode").Text);
+
+            Row(1).Selected = false;
+            File.Delete(Path.Combine(pictures, "X", "001.jpg"));
+            Assert.Equal(new[] { "Image does not exist for this record" }, Answer(() => Row(0).Selected = true));
+        }
+
+        [Fact]
+        public void DeleteRemovesTheSelectedRowAndItsPictureOrAsksForARow()
+        {
+            MakeProject("X", "001", "hall", "a red door", "002", "yard", "a blue gate");
+            StartExisting("X");
+
+            Assert.Equal(new[] { "Please Select An Item First" }, Click("btnRemoveLoci"));
+            Assert.Equal(new[] { "001", "002" }, Rooms());
+
+            Row(1).Selected = true;
+            Assert.Equal(new[] { "Item Deleted" }, Click("btnRemoveLoci"));
+
+            Assert.Equal(new[] { "001" }, Rooms());
+            Assert.False(File.Exists(Path.Combine(pictures, "X", "002.jpg")));
+            Assert.Equal("002", Get<TextBox>("txtRoom").Text);
+        }
+
+        [Fact]
+        public void SaveStoresCommasAsTildesAndOpeningGivesThemBack()
+        {
+            MakeProject("X", "001", "hall", "coat~ hat");
+            string csv = Path.Combine(pictures, "X", "X.csv");
+            StartExisting("X");
+            Assert.Equal("coat, hat", Row(0).SubItems[2].Text);
+            Row(0).SubItems[1].Text = "hall, stairs";
+
+            Assert.Equal(new[] { "File Saved Successfully To:" + csv },
+                Answer(() => MenuItem("fileToolStripMenuItem", "saveToolStripMenuItem").PerformClick()));
+            Assert.Equal("\"001\",\"hall~ stairs\",\"coat~ hat\",\"001.jpg\"\r\n", File.ReadAllText(csv));
+
+            Answer(() => MenuItem("fileToolStripMenuItem", "openToolStripMenuItem").PerformClick(), Existing("X"));
+            Assert.Equal("hall, stairs", Row(0).SubItems[1].Text);
+            Assert.Equal("coat, hat", Row(0).SubItems[2].Text);
+        }
+
+        [Fact]
+        public void ClearItemsEmptiesTheListTheFieldsAndThePicture()
+        {
+            MakeProject("X", "001", "hall", "a red door");
+            StartExisting("X");
+            Row(0).Selected = true;
+
+            form.MainMenuStrip.Items["clearToolStripMenuItem"].PerformClick();
+
+            Assert.Empty(Rooms());
+            Assert.Equal("", Get<TextBox>("txtDescription").Text);
+            Assert.Null(Picture());
+        }
+
+        [Fact]
+        public void TheRoomLabelGivesOneMoreThanTheLargestRoom()
+        {
+            MakeProject("X", "001", "hall", "a", "004", "yard", "b", "002", "shed", "c");
+            StartExisting("X");
+            Get<TextBox>("txtRoom").Text = "";
+
+            Call("lblRoom_Click");
+
+            Assert.Equal("005", Get<TextBox>("txtRoom").Text);
+        }
+
+        [Fact]
+        public void SlideshowPaintsEachRoomsPictureWithItsDescription()
+        {
+            MakeProject("X", "001", "hall", "a red door", "002", "yard", "a blue gate");
+            StartExisting("X");
+            Get<TextBox>("txtInterval").Text = "0";
+            var label = Get<Label>("lblTextOverImage");
+            var painted = new List<string>();
+            label.Paint += (sender, e) => painted.Add(label.Text + " on " + Picture().GetPixel(5, 5).ToArgb());
+
+            Click("btnSlideShow");
+
+            Assert.Equal(new[] { "001:  a red door on " + Color.Red.ToArgb(), "002:  a blue gate on " + Color.Blue.ToArgb() }, painted.Distinct());
+            Assert.False(label.Visible);
+        }
+
+        [Fact]
+        public void AboutIsInTheEditMenu()
+        {
+            StartNew("Alpha");
+
+            Assert.Equal(new[] { "Memory Palace ver 2.2 December 2018" },
+                Answer(() => MenuItem("editToolStripMenuItem", "aboutToolStripMenuItem").PerformClick()));
         }
 
         // ---- helpers ----
@@ -136,8 +328,11 @@ namespace MemoryPalace.Tests
             return messages;
         }
 
-        /// <summary>A project folder with its CSV, and one picture of one colour for all its rooms.</summary>
-        void MakeProject(string name, Color colour, params string[] fields)
+        /// <summary>
+        /// A project folder with its CSV, from fields given three to a row as the CSV stores them,
+        /// and a picture for each row in that row's colour from Colours.
+        /// </summary>
+        void MakeProject(string name, params string[] fields)
         {
             string folder = Path.Combine(pictures, name);
             Directory.CreateDirectory(folder);
@@ -148,7 +343,7 @@ namespace MemoryPalace.Tests
                 using (var picture = new Bitmap(800, 600))
                 {
                     using (var graphics = Graphics.FromImage(picture))
-                        graphics.Clear(colour);
+                        graphics.Clear(Colours[i / 3]);
                     picture.Save(Path.Combine(folder, fields[i] + ".jpg"));
                 }
             }
@@ -159,6 +354,12 @@ namespace MemoryPalace.Tests
 
         ToolStripItem MenuItem(string menu, string item) =>
             ((ToolStripMenuItem)form.MainMenuStrip.Items[menu]).DropDownItems[item];
+
+        void Call(string handler) => typeof(Form1)
+            .GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance)
+            .Invoke(form, new object[] { null, EventArgs.Empty });
+
+        List<string> Click(string button) => Answer(() => Get<Button>(button).PerformClick());
 
         Bitmap Picture() => (Bitmap)Get<PictureBox>("pctLoci").Image;
 
