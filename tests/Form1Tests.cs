@@ -308,17 +308,15 @@ namespace MemoryPalace.Tests
                 {
                     foreach (Form open in Application.OpenForms.Cast<Form>().ToList())
                     {
-                        if (!open.Visible || !answered.Add(open))
+                        if (!open.Visible || answered.Contains(open))
                             continue;
                         if (open is Form2 dialog)
                             answer(dialog);
                         else if (MessageText.DeclaringType.IsInstanceOfType(open))
                             messages.Add((string)MessageText.GetValue(open));
                         else
-                        {
-                            answered.Remove(open);
                             continue;
-                        }
+                        answered.Add(open);
                         open.Close();
                     }
                 };
