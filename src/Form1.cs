@@ -103,14 +103,15 @@ namespace MemoryPalace
         {
             
             int duplicateFlag = 0; 
+            int savedFlag = 0;
+            ListViewItem duplicate = null;
             //Allow users to update existing items
             for (int i = 0; i < this.listViewLoci.Items.Count; i++)
             {
-                // Rows are keyed by room number. RemoveLoci acts on the selected row, so an update
-                // relies on the matching row being the one picked in the list.
+                // Rows are keyed by room number, whichever row is picked in the list.
                 if (this.listViewLoci.Items[i].SubItems[0].Text == txtRoom.Text)
-                {//if the record exists in the list - delete it and save the new one
-                    RemoveLoci();
+                {//if the record exists in the list - delete it once the new one passes the checks
+                    duplicate = this.listViewLoci.Items[i];
                     duplicateFlag = 1;
                 } // end if
             }
@@ -127,7 +128,7 @@ namespace MemoryPalace
             string savePath = strBasePath + "/" + strFolderName + "/" + filename;
             int num;
             int.TryParse(room, out num);
-            if (room != "" && sloci != "" && description != "" && imageLocation != "")
+            if (room != "" && sloci != "" && description != "" && imageLocation != "" && this.pctLoci.Image != null)
             {
                 // The range covers 1 to 999. Text that fails to parse leaves num at 0, so it is
                 // rejected here.
@@ -135,12 +136,14 @@ namespace MemoryPalace
                 {
                     MessageBox.Show("Please Enter A Value Between 1 and 1000");
                 }
-                else if (File.Exists(savePath))
+                else if (duplicateFlag == 0 && File.Exists(savePath))
                 {
                     MessageBox.Show("File already exists");
                 }
                 else {
+                    if (duplicateFlag == 1) RemoveLoci(duplicate);
                     this.pctLoci.Image.Save(savePath);
+                    savedFlag = 1;
                     ListViewItem items = new ListViewItem(room ?? "");
                     items.SubItems.Add(sloci ?? "");
                     items.SubItems.Add(description ?? "");
@@ -160,9 +163,9 @@ namespace MemoryPalace
             }
             else {MessageBox.Show("Please Fill Out All Required Fields"); }
 
-            // After an update the fields keep their values. Only a fresh add clears them and moves
-            // to the next number.
-            if (duplicateFlag == 0)
+            // After an update or a failed check the fields keep their values. Only a fresh add that
+            // was saved clears them and moves to the next number.
+            if (duplicateFlag == 0 && savedFlag == 1)
             {
                 txtLoci.Text = "";
                 txtDescription.Text = "";
@@ -182,7 +185,7 @@ namespace MemoryPalace
         {
             if (listViewLoci.SelectedItems.Count > 0) 
             {
-                RemoveLoci();
+                RemoveLoci(this.listViewLoci.SelectedItems[0]);
                 MessageBox.Show("Item Deleted");
 
                 this.txtRoom.Text = calcNextNumber(false);
@@ -291,12 +294,12 @@ namespace MemoryPalace
             lblMode.Text = "CAPTURED";
             this.pctLED.Visible = false;
         }
-        private void RemoveLoci()
+        private void RemoveLoci(ListViewItem item)
         {
 
-            string fileToDelete = strBasePath + "/" + strFolderName + "/" + this.listViewLoci.SelectedItems[0].SubItems[3].Text;
+            string fileToDelete = strBasePath + "/" + strFolderName + "/" + item.SubItems[3].Text;
             if (File.Exists(fileToDelete)) File.Delete(fileToDelete);
-            this.listViewLoci.Items.Remove(this.listViewLoci.SelectedItems[0]);
+            this.listViewLoci.Items.Remove(item);
         }
 
         private void pctLoci_Click(object sender, EventArgs e)

@@ -131,10 +131,13 @@ namespace MemoryPalace.Tests
         }
 
         [Fact]
-        public void AddRejectsAnEmptyFieldARoomOver999AndARoomWhosePictureExists()
+        public void AddRejectsNoPictureAnEmptyFieldARoomOver999AndARoomWhosePictureExistsAndKeepsTheFields()
         {
             StartNew("Alpha");
             File.WriteAllText(Path.Combine(pictures, "Alpha", "002.jpg"), "");
+            Get<TextBox>("txtLoci").Text = "hall";
+            Get<TextBox>("txtDescription").Text = "a red door";
+            Assert.Equal(new[] { "Please Fill Out All Required Fields" }, Click("btnAddLoci"));
             List<string> Add(string room, string loci)
             {
                 Call("pctLoci_Click");
@@ -146,12 +149,14 @@ namespace MemoryPalace.Tests
 
             Assert.Equal(new[] { "Please Fill Out All Required Fields" }, Add("001", ""));
             Assert.Equal(new[] { "Please Enter A Value Between 1 and 1000" }, Add("1000", "hall"));
+            Assert.Equal("1000", Get<TextBox>("txtRoom").Text);
+            Assert.Equal("hall", Get<TextBox>("txtLoci").Text);
             Assert.Equal(new[] { "File already exists" }, Add("002", "hall"));
             Assert.Empty(Rooms());
         }
 
         [Fact]
-        public void AddOnTheSelectedRowsRoomUpdatesThatRow()
+        public void AddOnAnExistingRoomUpdatesThatRowWhicheverRowIsSelected()
         {
             MakeProject("X", "001", "hall", "a red door", "002", "yard", "a blue gate");
             StartExisting("X");
@@ -164,6 +169,23 @@ namespace MemoryPalace.Tests
             Assert.Equal("a green door", Row(0).SubItems[2].Text);
             Assert.Equal("a green door", Get<TextBox>("txtDescription").Text);
             Assert.Equal(Color.Red.ToArgb(), new Bitmap(Path.Combine(pictures, "X", "001.jpg")).GetPixel(5, 5).ToArgb());
+
+            // A failed update keeps the row and its picture.
+            Row(0).Selected = true;
+            Get<TextBox>("txtDescription").Text = "";
+            Assert.Equal(new[] { "Please Fill Out All Required Fields" }, Click("btnAddLoci"));
+            Assert.Equal(new[] { "001", "002" }, Rooms());
+            Assert.True(File.Exists(Path.Combine(pictures, "X", "001.jpg")));
+
+            // Room 001 typed while 002 is selected: 001 takes 002's picture, and 002 stays.
+            Row(0).Selected = false;
+            Row(1).Selected = true;
+            Get<TextBox>("txtRoom").Text = "001";
+            Assert.Empty(Click("btnAddLoci"));
+            Assert.Equal(new[] { "001", "002" }, Rooms());
+            Assert.Equal("a blue gate", Row(0).SubItems[2].Text);
+            Assert.Equal(Color.Blue.ToArgb(), new Bitmap(Path.Combine(pictures, "X", "001.jpg")).GetPixel(5, 5).ToArgb());
+            Assert.True(File.Exists(Path.Combine(pictures, "X", "002.jpg")));
         }
 
         [Fact]
