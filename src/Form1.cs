@@ -376,12 +376,13 @@ namespace MemoryPalace
                 }
                 sr.Close();
                 sr.Dispose();
-                //display first image in sequence
-                string imgLoc = strFolderPath + listViewLoci.Items[0].SubItems[3].Text;
-                using (var bmpTemp = new Bitmap(imgLoc))
-                {
-                    this.pctLoci.Image = new Bitmap(bmpTemp);
-                }
+                //display first image in sequence, if the file has rows and that image is there
+                string imgLoc = listViewLoci.Items.Count > 0 ? strFolderPath + listViewLoci.Items[0].SubItems[3].Text : "";
+                if (File.Exists(imgLoc))
+                    using (var bmpTemp = new Bitmap(imgLoc))
+                    {
+                        this.pctLoci.Image = new Bitmap(bmpTemp);
+                    }
 
                 this.lblMode.Text = "REVIEW MODE";
                 this.pctLED.Visible = false;

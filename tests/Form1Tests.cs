@@ -65,20 +65,29 @@ namespace MemoryPalace.Tests
         {
             MakeProject("X", "001", "hall", "a red door");
             MakeProject("Y", "001", "yard", "a blue gate", "002", "shed", "a spade");
+            MakeProject("Empty");
             Directory.CreateDirectory(Path.Combine(pictures, "NotAProject"));
 
             object[] listed = null;
             StartExisting("X", dialog => listed = dialog.lstExistingProjects.Items.Cast<object>().ToArray());
 
-            Assert.Equal(new object[] { "X", "Y" }, listed.OrderBy(name => name));
+            Assert.Equal(new object[] { "Empty", "X", "Y" }, listed.OrderBy(name => name));
             Assert.Equal(new[] { "001" }, Rooms());
             Assert.Equal(Color.Red.ToArgb(), Picture().GetPixel(5, 5).ToArgb());
             Assert.Equal("002", Get<TextBox>("txtRoom").Text);
 
+            // Y's first picture is gone: its rows still open, with no picture.
+            File.Delete(Path.Combine(pictures, "Y", "001.jpg"));
             Answer(() => MenuItem("fileToolStripMenuItem", "openToolStripMenuItem").PerformClick(), Existing("Y"));
 
             Assert.Equal(new[] { "001", "002" }, Rooms());
             Assert.Equal("a spade", Row(1).SubItems[2].Text);
+            Assert.Null(Picture());
+
+            Answer(() => MenuItem("fileToolStripMenuItem", "openToolStripMenuItem").PerformClick(), Existing("Empty"));
+
+            Assert.Empty(Rooms());
+            Assert.Equal("001", Get<TextBox>("txtRoom").Text);
         }
 
         [Fact]
