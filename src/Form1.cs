@@ -410,7 +410,7 @@ namespace MemoryPalace
             this.txtRoom.Text = calcNextNumber(true);
         }
 
-        private void btnSlideShow_Click(object sender, EventArgs e)
+        private async void btnSlideShow_Click(object sender, EventArgs e)
         {
             // Everything is deselected first, so selecting each row raises SelectedIndexChanged,
             // which loads that row's image.
@@ -433,10 +433,10 @@ namespace MemoryPalace
                 this.listViewLoci.Items[i].Selected = true;
                 this.lblTextOverImage.Text = this.listViewLoci.Items[i].SubItems[0].Text + ":  "+ this.listViewLoci.Items[i].SubItems[2].Text;
 
-                // Wait blocks the UI thread for the whole interval of each slide, so the slide is
-                // painted first.
+                // The slide is painted first. The interval is awaited, so the UI thread keeps
+                // handling messages while the slide shows.
                 Application.DoEvents();
-                Task.Delay(max).Wait();
+                await Task.Delay(max);
                 this.listViewLoci.Items[i].Focused = false;
                 listViewLoci.Items[i].Selected = false;
             }

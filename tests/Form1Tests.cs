@@ -283,13 +283,21 @@ namespace MemoryPalace.Tests
         {
             MakeProject("X", "001", "hall", "a red door", "002", "yard", "a blue gate");
             StartExisting("X");
-            Get<TextBox>("txtInterval").Text = "0";
+            Get<TextBox>("txtInterval").Text = "1";
             var label = Get<Label>("lblTextOverImage");
             var painted = new List<string>();
             label.Paint += (sender, e) => painted.Add(label.Text + " on " + Picture().GetPixel(5, 5).ToArgb());
+            System.Threading.SynchronizationContext.SetSynchronizationContext(new FormContext(form));
+            // Without a sound device Mono plays each earlier test's sounds on the thread pool, one at
+            // a time, and the slideshow's delay would queue behind them.
+            System.Threading.Tasks.Task.Run(() => { }).Wait();
 
             Click("btnSlideShow");
 
+            // The click returns while the first slide shows, and the show goes on from the message loop.
+            Assert.True(label.Visible);
+            for (var until = DateTime.Now.AddSeconds(10); label.Visible && DateTime.Now < until; System.Threading.Thread.Sleep(10))
+                Application.DoEvents();
             Assert.Equal(new[] { "001:  a red door on " + Color.Red.ToArgb(), "002:  a blue gate on " + Color.Blue.ToArgb() }, painted.Distinct());
             Assert.False(label.Visible);
         }
@@ -304,6 +312,17 @@ namespace MemoryPalace.Tests
         }
 
         // ---- helpers ----
+
+        /// <summary>
+        /// Runs what an await posts on the form's thread, as Application.Run's context does in the
+        /// program. Mono's own context posts to the thread that first made it, an earlier test's.
+        /// </summary>
+        class FormContext : System.Threading.SynchronizationContext
+        {
+            readonly Control control;
+            public FormContext(Control control) => this.control = control;
+            public override void Post(System.Threading.SendOrPostCallback callback, object state) => control.BeginInvoke(callback, state);
+        }
 
         void Start(Action<Form2> answer) => Answer(() => form = new Form1(), answer);
 
