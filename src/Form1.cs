@@ -289,6 +289,7 @@ namespace MemoryPalace
             // The copy is 800x600, the same size as pctLoci. It is taken from the screen at an
             // offset from the window's top-left corner.
             graphics.CopyFromScreen(this.Left + 9, this.Top + 56, 0, 0, bitmap.Size);
+            graphics.Dispose();
             pctLoci.Image = bitmap;
             btnAddLoci.Enabled = true;
             lblMode.Text = "CAPTURED";
