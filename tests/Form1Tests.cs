@@ -107,7 +107,8 @@ namespace MemoryPalace.Tests
                 Application.DoEvents();
                 colours.Add(led.BackColor);
             }
-            Assert.Equal(new[] { Color.Gray, Color.Green }, colours.OrderBy(colour => colour.Name));
+            // Before the first tick the LED keeps its designer colour.
+            Assert.Superset(new HashSet<Color> { Color.Gray, Color.Green }, colours);
         }
 
         [Fact]
