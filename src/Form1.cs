@@ -42,9 +42,7 @@ namespace MemoryPalace
             this.txtInterval.Text = "5";
             this.lblVersion.Text = strVersion;
 
-            string myPath = "%USERPROFILE%/Pictures";
-            string path = Environment.ExpandEnvironmentVariables(@myPath);
-            strBasePath = path.ToString();
+            strBasePath = Environment.ExpandEnvironmentVariables("%USERPROFILE%/Pictures");
 
             // The image is copied out of a temporary bitmap, and that bitmap is disposed when the
             // using block ends. This keeps the file from staying locked, so files can later be
@@ -120,7 +118,6 @@ namespace MemoryPalace
                     open.Play();
             
             string filename = txtRoom.Text + ".jpg";
-            string imagePath = filename.Replace("\\", "\\\\");
             string room = txtRoom.Text;
             string sloci = txtLoci.Text;
             string description = txtDescription.Text;
@@ -170,7 +167,6 @@ namespace MemoryPalace
                 txtLoci.Text = "";
                 txtDescription.Text = "";
                 filename = "";
-                imagePath = "";
 
                 pctLoci.Image = new Bitmap("images/grid_800x600.png");
                 this.lblMode.Text = "CAPTURE MODE";
@@ -285,7 +281,7 @@ namespace MemoryPalace
             // White is neither colour the timer checks, so the next tick turns it Green.
             pctLED.BackColor = Color.White;
             Bitmap bitmap = new Bitmap(800,600);
-            Graphics graphics = Graphics.FromImage(bitmap as Image);
+            Graphics graphics = Graphics.FromImage(bitmap);
             // The copy is 800x600, the same size as pctLoci. It is taken from the screen at an
             // offset from the window's top-left corner.
             graphics.CopyFromScreen(this.Left + 9, this.Top + 56, 0, 0, bitmap.Size);
