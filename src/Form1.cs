@@ -59,10 +59,10 @@ namespace MemoryPalace
             this.Show();
 
             // The form is already shown, so the project dialog opens over it.
-            openFileDialog();  //show dialog for Input files  
+            openProjectDialog();  //show dialog for Input files  
            
         }
-        private void openFileDialog()
+        private void openProjectDialog()
         {
             ClearItems();
             Form2 frmInitial = new Form2();
@@ -114,8 +114,8 @@ namespace MemoryPalace
                 } // end if
             }
 
-           SoundPlayer open = new SoundPlayer("audio/notify.wav");
-                    open.Play();
+           SoundPlayer sound = new SoundPlayer("audio/notify.wav");
+                    sound.Play();
             
             string filename = txtRoom.Text + ".jpg";
             string room = txtRoom.Text;
@@ -141,11 +141,11 @@ namespace MemoryPalace
                     if (duplicateFlag == 1) RemoveLoci(duplicate);
                     this.pctLoci.Image.Save(savePath);
                     savedFlag = 1;
-                    ListViewItem items = new ListViewItem(room ?? "");
-                    items.SubItems.Add(sloci ?? "");
-                    items.SubItems.Add(description ?? "");
-                    items.SubItems.Add(imageLocation ?? "");
-                    listViewLoci.Items.Add(items);
+                    ListViewItem item = new ListViewItem(room ?? "");
+                    item.SubItems.Add(sloci ?? "");
+                    item.SubItems.Add(description ?? "");
+                    item.SubItems.Add(imageLocation ?? "");
+                    listViewLoci.Items.Add(item);
 
                     //add image to interface
                     using (var bmpTemp = new Bitmap(savePath))
@@ -233,7 +233,7 @@ namespace MemoryPalace
 
         private void openToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            openFileDialog();
+            openProjectDialog();
 
         }
 
@@ -246,11 +246,11 @@ namespace MemoryPalace
                 // Each field is quoted, and commas become "~" so a plain Split(',') can read the
                 // line back. For example, "red, blue" is stored as "red~ blue". A "~" typed by the
                 // user comes back as a comma, and quotes in the text are lost on load.
-                string loci = "\"" + listViewLoci.Items[i].SubItems[0].Text.Replace(",", "~") + "\"," +
+                string line = "\"" + listViewLoci.Items[i].SubItems[0].Text.Replace(",", "~") + "\"," +
                     "\"" + listViewLoci.Items[i].SubItems[1].Text.Replace(",", "~") + "\"," +
                     "\"" + listViewLoci.Items[i].SubItems[2].Text.Replace(",", "~") + "\"," +
                     "\"" + listViewLoci.Items[i].SubItems[3].Text.Replace(",", "~") + "\"" + "\r\n";
-                sw.Write(loci);
+                sw.Write(line);
             }
             sw.Close();
             sw.Dispose();
@@ -276,8 +276,8 @@ namespace MemoryPalace
         {
             pctLoci.Image = null;
             pctLoci.Refresh();
-            SoundPlayer open = new SoundPlayer("audio/shutter.wav");
-            open.Play();
+            SoundPlayer sound = new SoundPlayer("audio/shutter.wav");
+            sound.Play();
             // White is neither colour the timer checks, so the next tick turns it Green.
             pctLED.BackColor = Color.White;
             Bitmap bitmap = new Bitmap(800,600);
@@ -354,22 +354,22 @@ namespace MemoryPalace
             {
                 StreamReader sr = new StreamReader(inputString);
                 string UnTokenized;
-                //Open file and load each line into lvwloci listview
+                //Open file and load each line into listViewLoci
                 while ((UnTokenized = sr.ReadLine()) != null)
                 {
                     //split by commas
                     string[] Tokenized = UnTokenized.Split(',');
                     Tokenized[0] = Tokenized[0].Replace("\"", "");                    
                     Tokenized[0] = Tokenized[0].Replace("~", ",");
-                    ListViewItem items = new ListViewItem(Tokenized[0]);
+                    ListViewItem item = new ListViewItem(Tokenized[0]);
 
                     for (int j = 1; j < 4; j++)
                     {
                         Tokenized[j] = Tokenized[j].Replace("\"", "");
                         Tokenized[j] = Tokenized[j].Replace("~", ",");
-                        items.SubItems.Add(Tokenized[j]);
+                        item.SubItems.Add(Tokenized[j]);
                     }
-                    listViewLoci.Items.Add(items);
+                    listViewLoci.Items.Add(item);
                 }
                 sr.Close();
                 sr.Dispose();
@@ -418,11 +418,11 @@ namespace MemoryPalace
             }
             this.lblTextOverImage.Visible = true;
            
-            int max = 0;
-            int.TryParse(txtInterval.Text, out max);
+            int interval = 0;
+            int.TryParse(txtInterval.Text, out interval);
             // The box holds seconds. For example, "5" gives 5000 ms. Text that does not parse
             // gives 0, so there is no pause.
-            max = max * 1000;
+            interval = interval * 1000;
             for (i = 0; i < this.listViewLoci.Items.Count; i++)
             {
                 this.listViewLoci.Select();
@@ -433,7 +433,7 @@ namespace MemoryPalace
                 // The slide is painted first. The interval is awaited, so the UI thread keeps
                 // handling messages while the slide shows.
                 Application.DoEvents();
-                await Task.Delay(max);
+                await Task.Delay(interval);
                 this.listViewLoci.Items[i].Focused = false;
                 listViewLoci.Items[i].Selected = false;
             }
