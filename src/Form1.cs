@@ -100,7 +100,6 @@ namespace MemoryPalace
         private void btnAddLoci_Click(object sender, EventArgs e)
         {
             
-            int duplicateFlag = 0; 
             int savedFlag = 0;
             ListViewItem duplicate = null;
             //Allow users to update existing items
@@ -110,7 +109,6 @@ namespace MemoryPalace
                 if (this.listViewLoci.Items[i].SubItems[0].Text == txtRoom.Text)
                 {//if the record exists in the list - delete it once the new one passes the checks
                     duplicate = this.listViewLoci.Items[i];
-                    duplicateFlag = 1;
                 } // end if
             }
 
@@ -133,12 +131,12 @@ namespace MemoryPalace
                 {
                     MessageBox.Show("Please Enter A Value Between 1 and 1000");
                 }
-                else if (duplicateFlag == 0 && File.Exists(savePath))
+                else if (duplicate == null && File.Exists(savePath))
                 {
                     MessageBox.Show("File already exists");
                 }
                 else {
-                    if (duplicateFlag == 1) RemoveLoci(duplicate);
+                    if (duplicate != null) RemoveLoci(duplicate);
                     this.pctLoci.Image.Save(savePath);
                     savedFlag = 1;
                     ListViewItem item = new ListViewItem(room ?? "");
@@ -162,7 +160,7 @@ namespace MemoryPalace
 
             // After an update or a failed check the fields keep their values. Only a fresh add that
             // was saved clears them and moves to the next number.
-            if (duplicateFlag == 0 && savedFlag == 1)
+            if (duplicate == null && savedFlag == 1)
             {
                 txtLoci.Text = "";
                 txtDescription.Text = "";
